@@ -12,7 +12,7 @@ namespace HTMLMapCreator {
 		[STAThread]
 		static void Main() {
 			Application.EnableVisualStyles();
-			Application.SetCompatibleTextRenderingDefault(false);
+			Application.SetCompatibleTextRenderingDefault(true);
 			Application.Run(new Mainform());
 		}
 	}
