@@ -100,8 +100,8 @@ namespace HTMLMapCreator
 			List<Panel> temp = new List<Panel>() { p1, p2, p3, p4 };
 			foreach (Panel p in temp) {
 				p.BackColor = lColor.BackColor;
-				p1.Cursor = System.Windows.Forms.Cursors.No;
-				p1.Size = new Size(0, 0);
+				p.Cursor = System.Windows.Forms.Cursors.No;
+				p.Size = new Size(0, 0);
 				panels.Add(p);
 				currPanels.Add(p);
 				// The panels are children of the picture box, so their locations use the same
@@ -668,20 +668,20 @@ namespace HTMLMapCreator
 		}
 		
 		private void öffnenToolStripMenuItem_MouseLeave(object sender, EventArgs e) {
-			statusLabel.Text = "";
+			hoverLabel.Text = "";
 		}
 		private void rückgängigToolStripMenuItem_MouseLeave(object sender, EventArgs e) {
-			statusLabel.Text = "";
+			hoverLabel.Text = "";
 		}
 		private void zurücksetzenToolStripMenuItem_MouseLeave(object sender, EventArgs e) {
-			statusLabel.Text = "";
+			hoverLabel.Text = "";
 		}
 		private void inZwischenablageKopierenToolStripMenuItem_MouseLeave(object sender, EventArgs e) {
-			statusLabel.Text = "";
+			hoverLabel.Text = "";
 		}
 		void statusLabel_MouseLeave(object sender, EventArgs e)
 		{
-			statusLabel.Text = "";
+			hoverLabel.Text = "";
 		}
 		#endregion
 
