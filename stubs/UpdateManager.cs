@@ -2,12 +2,14 @@
  * Stand-in for the maker's libraries UpdateManager and UpdateManagerGui, written afresh for
  * HTMLMapCreator with only the members the program calls. The update server is a plain web
  * server that serves a version file of this stand-in's own format (see version.txt beside it):
- * the first line holds the newest version, the second where to get it.
+ * the first line holds the newest version, the second where to get it; lines starting with #
+ * are comments.
  */
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using UpdateManager.Data;
@@ -56,7 +58,7 @@ namespace UpdateManager {
 					request.ReadWriteTimeout = pTimeoutMs;
 					using (WebResponse response = request.GetResponse())
 					using (StreamReader reader = new StreamReader(response.GetResponseStream())) {
-						string[] lines = reader.ReadToEnd().Split('\n');
+						string[] lines = reader.ReadToEnd().Split('\n').Where(line => !line.StartsWith("#")).ToArray();
 						return new UpdateInfo() {
 							Url = url,
 							NewestVersion = Version.Parse(lines[0].Trim()),
