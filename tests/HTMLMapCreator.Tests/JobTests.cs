@@ -149,7 +149,7 @@ namespace HTMLMapCreator.Tests {
 				Label colour = Ui.Get<Label>(form, "lColor");
 				Ui.Answer(Ui.PickColour);
 				Ui.Raise(colour, "OnClick", EventArgs.Empty);
-				List<Panel> next = Ui.Draw(form, 60, 20, 90, 60, "zwei.html", "Zwei");
+				Ui.Draw(form, 60, 20, 90, 60, "zwei.html", "Zwei");
 
 				Assert.NotEqual(Color.Black.ToArgb(), colour.BackColor.ToArgb());
 				Assert.Equal(8, Ui.Panels(form).Count);
