@@ -231,7 +231,7 @@ namespace HTMLMapCreator
 				pictureBox.Enabled = true;
 				// The map name is the file name without its last extension; for "foto.jpg" the
 				// label shows <map name="foto" >.
-				lMapStart.Text = "<map name=\"" + (file.Name.Substring(0, file.Name.LastIndexOf('.'))) + "\" >";
+				lMapStart.Text = "<map name=\"" + Path.GetFileNameWithoutExtension(file.Name) + "\" >";
 			}
 		}
 		
@@ -245,7 +245,7 @@ namespace HTMLMapCreator
 			if (!pictureBox.Enabled) return "";
 			string imgname;
 			FileInfo file = new FileInfo(openImgDialog.FileName);
-			imgname = file.Name.Substring(0, file.Name.LastIndexOf('.'));
+			imgname = Path.GetFileNameWithoutExtension(file.Name);
 			
 			return String.Format("<map name=\"{0}\">\n{1}</map>\n<img src=\"{2}\" usemap=\"#{3}\" border=\"0\" />", imgname, _Map.ToString(), file.Name, imgname);
 		}

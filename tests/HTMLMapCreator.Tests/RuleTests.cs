@@ -88,14 +88,16 @@ namespace HTMLMapCreator.Tests {
 			});
 		}
 
-		[Fact]
-		public void MapIsNamedAfterThePictureWithoutItsLastExtension() {
+		[Theory]
+		[InlineData("mein.foto.png", "mein.foto")]
+		[InlineData("foto", "foto")]
+		public void MapIsNamedAfterThePictureWithoutItsLastExtension(string file, string name) {
 			Ui.Run(() => {
-				Mainform form = Ui.StartWithPicture("mein.foto.png");
+				Mainform form = Ui.StartWithPicture(file);
 				Ui.Get<Button>(form, "bClipboard").PerformClick();
 
-				Assert.Equal("<map name=\"mein.foto\" >", Ui.Get<Label>(form, "lMapStart").Text);
-				Assert.Equal("<map name=\"mein.foto\">\n</map>\n<img src=\"mein.foto.png\" usemap=\"#mein.foto\" border=\"0\" />", Clipboard.GetText());
+				Assert.Equal("<map name=\"" + name + "\" >", Ui.Get<Label>(form, "lMapStart").Text);
+				Assert.Equal("<map name=\"" + name + "\">\n</map>\n<img src=\"" + file + "\" usemap=\"#" + name + "\" border=\"0\" />", Clipboard.GetText());
 			});
 		}
 
