@@ -216,7 +216,9 @@ namespace HTMLMapCreator
 				FileInfo file = new FileInfo(openImgDialog.FileName);
 				if (!file.Exists) MessageBox.Show("Die gewählte Datei existiert nicht.", "Fehler:");
 				try {
+					Image previous = pictureBox.Image;
 					pictureBox.Image = Image.FromFile(file.FullName);
+					if (previous != null) previous.Dispose();
 				}catch (Exception) {
 					MessageBox.Show("Fehler beim Laden des Bildes.", "Fehler:");
 					openImgDialog.FileName = temp;

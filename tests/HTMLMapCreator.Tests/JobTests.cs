@@ -38,6 +38,12 @@ namespace HTMLMapCreator.Tests {
 				Assert.Equal(new Size(300, 200), picture.Image.Size);
 				Assert.True(picture.Enabled);
 				Assert.Equal("<map name=\"foto\" >", Ui.Get<Label>(form, "lMapStart").Text);
+
+				Image first = picture.Image;
+				Ui.Answer(Ui.File(Ui.Picture("zwei.png")));
+				Ui.Get<Button>(form, "bLoadImg").PerformClick();
+				Assert.Equal("<map name=\"zwei\" >", Ui.Get<Label>(form, "lMapStart").Text);
+				Assert.Throws<ArgumentException>(() => first.Width);
 			});
 		}
 
