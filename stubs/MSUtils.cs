@@ -50,7 +50,6 @@ namespace MSUtils.Forms {
 
 				Label prompt = new Label() { Text = pPrompt, Location = new Point(12, 12), AutoSize = true };
 				TextBox textBox = new TextBox() { Text = pText, Multiline = pMultiline, Location = new Point(12, 36), Width = 360 };
-				if (pMultiline) textBox.Height = 80;
 				Button ok = new Button() { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(216, textBox.Bottom + 12) };
 				Button cancel = new Button() { Text = "Abbrechen", DialogResult = DialogResult.Cancel, Location = new Point(297, textBox.Bottom + 12) };
 				form.Controls.AddRange(new Control[] { prompt, textBox, ok, cancel });
@@ -84,8 +83,7 @@ namespace MSUtils.Forms {
 			PictureBox picture = new PictureBox() { Location = new Point(12, 12), Size = new Size(48, 48), SizeMode = PictureBoxSizeMode.CenterImage, Visible = pShowIcon && pIcon != null };
 			if (pIcon != null) picture.Image = pIcon.ToBitmap();
 			Label name = new Label() { Text = pName, Font = new Font(Font.FontFamily, pNameFontSize), Location = new Point(72, 12), AutoSize = true };
-			string version = "Version " + pVersion + (pFileVersion == pVersion ? "" : " (" + pFileVersion + ")");
-			Label info = new Label() { Text = version + "\nErstellt am " + pBuildDate, Location = new Point(72, 60), AutoSize = true };
+			Label info = new Label() { Text = "Version " + pVersion + "\nErstellt am " + pBuildDate, Location = new Point(72, 60), AutoSize = true };
 			Button ok = new Button() { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(273, 115) };
 			Controls.AddRange(new Control[] { picture, name, info, ok });
 			AcceptButton = ok;
