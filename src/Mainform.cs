@@ -133,7 +133,6 @@ namespace HTMLMapCreator
 				return;
 			}
 			
-			string coords = String.Format("{0},{1},{2},{3}", xDown, yDown, xUp, yUp);
 			string link;
 			string name;
 			
