@@ -210,17 +210,17 @@ namespace HTMLMapCreator
 		{
 			// The previous file name is kept so a failed load can restore it; currentMapAsHTML
 			// derives the map name from openImgDialog.FileName.
-			string temp = openImgDialog.FileName;
+			string previousFileName = openImgDialog.FileName;
 			if(openImgDialog.ShowDialog().Equals(DialogResult.OK)) {
 				FileInfo file = new FileInfo(openImgDialog.FileName);
 				if (!file.Exists) MessageBox.Show("Die gewählte Datei existiert nicht.", "Fehler:");
 				try {
-					Image previous = pictureBox.Image;
+					Image previousImage = pictureBox.Image;
 					pictureBox.Image = Image.FromFile(file.FullName);
-					if (previous != null) previous.Dispose();
+					if (previousImage != null) previousImage.Dispose();
 				}catch (Exception) {
 					MessageBox.Show("Fehler beim Laden des Bildes.", "Fehler:");
-					openImgDialog.FileName = temp;
+					openImgDialog.FileName = previousFileName;
 					return;
 				}
 				// The picture box is sized to the image plus 4 pixels, leaving room for the
